@@ -17,6 +17,11 @@ namespace PPM
         public static string[,,] RaumpositionMenueTexte = new string[6, 5, 2];
         //  6 Sprachen, 5 Menuepunkte, 2 allgemeine und kontextbezogene Texte
 
+        // Indizes im Programmmenue (0, 1: Basisprojekt; 7 Trennlinie)
+        public const int Showablauf = 2, Raumrotation = 3, Raumgrafik = 4, Dialogbox = 5, Raumposition = 6, Ende = 8;
+        // Indizes im Kontextmenue (0, 1 und die ausgeblendeten 2, 3: Basisprojekt)
+        public const int K_Dateisuche = 2, K_Prozdaten_Connect = 3, K_Showablauf = 4, K_Raumrotation = 5, K_Raumgrafik = 6, K_Dialogbox = 7, K_Raumposition = 8;
+
 
         public PPM_MENUE_TEXTE()
         { // German
