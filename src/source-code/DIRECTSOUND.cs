@@ -102,7 +102,7 @@ namespace PPM
                   Klaenge[i] = new SecondaryBuffer(Datei, Beschreibung, Geraet);
                   for (int k = 0; k < Backbuffer; k++)
                   {
-                     Kopien[i, k] = Klaenge[i].Clone(Geraet);
+                     Kopien[i, k] = k == 0 ? Klaenge[i] : Klaenge[i].Clone(Geraet);
                      Kopien3D[i, k] = new Buffer3D(Kopien[i, k]);
                   }
                }

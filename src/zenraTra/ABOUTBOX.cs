@@ -56,5 +56,20 @@ namespace zenraTra
 
          Controls.AddRange(new Control[] { logoPictureBox, labelProductName, textBoxDescription, okButton });
       }
+
+      /// <summary>
+      /// Mono zeichnet einen LinkLabel mit senkrecht zentriertem Text nicht: unter Mono steht der Verweistext oben.
+      /// </summary>
+      protected override void OnLoad(EventArgs e)
+      {
+         base.OnLoad(e);
+         foreach (Control Verweis in textBoxDescription.Controls)
+         {
+            if (Verweis is LinkLabel && Type.GetType("Mono.Runtime") != null)
+            {
+               ((LinkLabel)Verweis).TextAlign = ContentAlignment.TopCenter;
+            }
+         }
+      }
    }
 }

@@ -98,6 +98,7 @@ namespace zenraTra
          BGlobals.StBar.Panels[0].AutoSize = StatusBarPanelAutoSize.Spring;
          Controls.Add(BGlobals.FormPanel);
          Controls.Add(BGlobals.StBar);
+         KeyPreview = true;
       }
 
       /// <summary>
@@ -218,8 +219,8 @@ namespace zenraTra
          {
             if (!BGlobals.Pause || BGlobals.Pause_Aussetzen)
             {
-               BGlobals.Pause_Aussetzen = false;
                ThreadSynchroStart();
+               BGlobals.Pause_Aussetzen = false;
                Programm();
                ThreadSynchroEnde();
             }
