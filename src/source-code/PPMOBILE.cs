@@ -197,33 +197,19 @@ namespace PPM
             }
          }
 
-         switch (m)
-         {
-            case 0:
-               K.Position.X -= Tiefe[0];
-               K.Geschwindigkeit.X = -Math.Abs(K.Geschwindigkeit.X);
-               break;
-            case 1:
-               K.Position.X += Tiefe[1];
-               K.Geschwindigkeit.X = Math.Abs(K.Geschwindigkeit.X);
-               break;
-            case 2:
-               K.Position.Y -= Tiefe[2];
-               K.Geschwindigkeit.Y = -Math.Abs(K.Geschwindigkeit.Y);
-               break;
-            case 3:
-               K.Position.Y += Tiefe[3];
-               K.Geschwindigkeit.Y = Math.Abs(K.Geschwindigkeit.Y);
-               break;
-            case 4:
-               K.Position.Z -= Tiefe[4];
-               K.Geschwindigkeit.Z = -Math.Abs(K.Geschwindigkeit.Z);
-               break;
-            case 5:
-               K.Position.Z += Tiefe[5];
-               K.Geschwindigkeit.Z = Math.Abs(K.Geschwindigkeit.Z);
-               break;
-         }
+         // hinaus an der Seite m: Achse m / 2, links, oben, vorn bei geradem m
+         float[] Position = { K.Position.X, K.Position.Y, K.Position.Z };
+         float[] Geschwindigkeit = { K.Geschwindigkeit.X, K.Geschwindigkeit.Y, K.Geschwindigkeit.Z };
+         float Richtung = m % 2 == 0 ? -1 : 1;
+         Position[m / 2] += Richtung * Tiefe[m];
+         Geschwindigkeit[m / 2] = Richtung * Math.Abs(Geschwindigkeit[m / 2]);
+
+         K.Position.X = Position[0];
+         K.Position.Y = Position[1];
+         K.Position.Z = Position[2];
+         K.Geschwindigkeit.X = Geschwindigkeit[0];
+         K.Geschwindigkeit.Y = Geschwindigkeit[1];
+         K.Geschwindigkeit.Z = Geschwindigkeit[2];
       }
    }
 }

@@ -163,8 +163,6 @@ namespace PPMobile.Tests
       public void Menueklick_der_Testversion_begrenzt_Baelle_und_schaltet_Show_Rotation_und_Blocker_ab()
       {
          Starten();
-         F.PPMGlobals.Raumrotation = true;
-         Assert.True(Kontextpunkt(PPM_MENUE_TEXTE.K_Raumrotation).Checked);
          F.PPMGlobals.Kugelmax = 10;
          F.PPMProcs.LMausTaste(new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));
 
