@@ -319,6 +319,7 @@ namespace zenraTra
       {
          BasisKontextMenue = new ContextMenu();
          BasisKontextMenue.Popup += new EventHandler(KontextMenueOnPopup);
+         BasisKontextMenue.Collapse += new EventHandler(MenuCompleteHandler);
          for (int i = 0; i < BASIS_MENUE_TEXTE.KontextMenueTexte.GetLength(1); i++)
          {
             BasisKontextMenue.MenuItems.Add(Menuepunkt(BASIS_MENUE_TEXTE.KontextMenueTexte[User_Language - 1, i, BASIS_MENUE_TEXTE.Texte],
