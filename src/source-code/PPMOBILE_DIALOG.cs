@@ -125,6 +125,18 @@ namespace PPM
       }
 
       /// <summary>
+      /// Titel und Auswahlen wie der Menüpunkt und seine Unterpunkte
+      /// </summary>
+      private static void Auswahltexte(Label Titel, PPM_CONTEXT_MENU Punkt, RadioButton[] Auswahlen, string[,,] Menuetexte, int b)
+      {
+         Titel.Text = PPM_MENUE_TEXTE.KontextMenueTexte[b, (int)Punkt, PPM_TEXTE.Short];
+         for (int i = 0; i < Auswahlen.Length; i++)
+         {
+            Auswahlen[i].Text = Menuetexte[b, i, PPM_TEXTE.Short];
+         }
+      }
+
+      /// <summary>
       /// die Gruppe Grundeinstellungen
       /// </summary>
       public void Basis_Init(bool Werte, bool Texte)
@@ -134,11 +146,7 @@ namespace PPM
          if (Texte)
          {
             Basis.Text = PPM_TEXTE.DialogTexte[b, 0];
-            Positionstitel.Text = PPM_MENUE_TEXTE.KontextMenueTexte[b, (int)PPM_CONTEXT_MENU.sPosition, PPM_TEXTE.Short];
-            for (int i = 0; i < Positionen.Length; i++)
-            {
-               Positionen[i].Text = PPM_MENUE_TEXTE.RaumpositionMenueTexte[b, i, PPM_TEXTE.Short];
-            }
+            Auswahltexte(Positionstitel, PPM_CONTEXT_MENU.sPosition, Positionen, PPM_MENUE_TEXTE.RaumpositionMenueTexte, b);
             Kugeltitel.Text = PPM_TEXTE.DialogTexte[b, 1];
             Tempotitel.Text = PPM_TEXTE.DialogTexte[b, 2];
             Schwerkraft.Text = PPM_TEXTE.DialogTexte[b, 3];
@@ -164,11 +172,7 @@ namespace PPM
          if (Texte)
          {
             Grafik.Text = PPM_TEXTE.DialogTexte[b, 4];
-            Grafiktitel.Text = PPM_MENUE_TEXTE.KontextMenueTexte[b, (int)PPM_CONTEXT_MENU.sRaumgrafik, PPM_TEXTE.Short];
-            for (int i = 0; i < Grafiken.Length; i++)
-            {
-               Grafiken[i].Text = PPM_MENUE_TEXTE.RaumgrafikMenueTexte[b, i, PPM_TEXTE.Short];
-            }
+            Auswahltexte(Grafiktitel, PPM_CONTEXT_MENU.sRaumgrafik, Grafiken, PPM_MENUE_TEXTE.RaumgrafikMenueTexte, b);
             Lichttitel.Text = PPM_TEXTE.DialogTexte[b, 5];
          }
          if (Werte)
