@@ -93,7 +93,7 @@ namespace PPM
       public void PPMobile()
       {
          if (PPMGlobals.Showraum_zeichnen != 0 || PPMGlobals.neuer_Umgebungslichtwert || PPMGlobals.Raumfaktor_Neu != 0
-            || PPMGlobals.Gr_Init != 0 || PPMGlobals.Raumrotation)
+            || PPMGlobals.Gr_Init != 0 || PPMGlobals.Raumrotation || PPMGlobals.Showablauf)
          {
             if (PPMGlobals.Raumrotation)
             {

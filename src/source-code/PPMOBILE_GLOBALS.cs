@@ -131,13 +131,17 @@ namespace PPM
       #region Eigenschaften mit Menühaken
 
       /// <summary>
-      /// Showablauf: der Zuschauer steht, wo der Hörer ist
+      /// Showablauf: der Zuschauer steht, wo der Hörer ist; ein- und ausgeschaltet wird der Raum neu gezeichnet
       /// </summary>
       public bool Showablauf
       {
          get { return showablauf; }
          set
          {
+            if (showablauf != value)
+            {
+               Gr_Init |= 1;
+            }
             showablauf = value;
             Menuehaken(PPM_MENUE_TEXTE.Showablauf, PPM_MENUE_TEXTE.K_Showablauf, -1, value);
          }

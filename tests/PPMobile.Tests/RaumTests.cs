@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using PPM;
@@ -150,6 +152,61 @@ namespace PPMobile.Tests
          Einzelbild();
          Color Dunkel = F.PPMGlobals.DDraw.Raumbild.GetPixel(Mitte.X, Mitte.Y);
          Assert.True(Dunkel.R + Dunkel.G + Dunkel.B < (Hell.R + Hell.G + Hell.B) / 2);
+      }
+
+      [Fact]
+      public void Vollversion_Showablauf_Raumrotation_und_Blockertiefe()
+      {
+         Starten();
+         Anhalten();
+         Einzelbild();
+         byte[] Mittig = Raumbild();
+         F.BGlobals.TESTVERSION = false;
+         F.RaumpositionMenueOnClick(Programmpunkt(PPM_MENUE_TEXTE.Raumposition).MenuItems[(int)PPM_POSITION_MENU.Fahrstuhl], EventArgs.Empty);
+         Ereignis("ProgrammMenueOnClick", Programmpunkt(PPM_MENUE_TEXTE.Showablauf), EventArgs.Empty);
+         Assert.True(Kontextpunkt(PPM_MENUE_TEXTE.K_Showablauf).Checked);
+         Einzelbild();
+         byte[] Fahrstuhl = Raumbild();
+         Einzelbild();
+         Assert.NotEqual(Mittig, Fahrstuhl);
+         Assert.NotEqual(Fahrstuhl, Raumbild());
+
+         Ereignis("ProgrammMenueOnClick", Programmpunkt(PPM_MENUE_TEXTE.Showablauf), EventArgs.Empty);
+         Einzelbild();
+         Assert.Equal(Mittig, Raumbild());
+
+         Ereignis("ProgrammMenueOnClick", Programmpunkt(PPM_MENUE_TEXTE.Raumrotation), EventArgs.Empty);
+         Einzelbild();
+         Einzelbild();
+         Assert.Equal(2 * F.PPMGlobals.Raumumdrehungen, F.PPMProcs.Raumwinkel);
+         Ereignis("ProgrammMenueOnClick", Programmpunkt(PPM_MENUE_TEXTE.Raumrotation), EventArgs.Empty);
+         Einzelbild();
+         Assert.Equal(2 * F.PPMGlobals.Raumumdrehungen, F.PPMProcs.Raumwinkel);
+
+         Ereignis("ProgrammMenueOnClick", Programmpunkt(PPM_MENUE_TEXTE.Showablauf), EventArgs.Empty);
+         F.BGlobals.Pause = false;
+         Ereignis("OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+         Assert.Equal(30, F.PPMGlobals.CursorPos_Diff);
+         for (int i = 0; i < 30; i++)
+         {
+            Ereignis("OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+         }
+         Assert.Equal(600, F.PPMGlobals.CursorPos_Diff);
+         for (int i = 0; i < 30; i++)
+         {
+            Ereignis("OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+         }
+         Assert.Equal(-200, F.PPMGlobals.CursorPos_Diff);
+         Assert.Equal(25, F.PPMGlobals.Raumfaktor.X);
+      }
+
+      private byte[] Raumbild()
+      {
+         using (MemoryStream Strom = new MemoryStream())
+         {
+            F.PPMGlobals.DDraw.Raumbild.Save(Strom, ImageFormat.Bmp);
+            return Strom.ToArray();
+         }
       }
    }
 }
