@@ -70,7 +70,7 @@ namespace PPM
             KontextMenueTexte[(int)PPM_LANGUAGE.Portugese, (int)PPM_CONTEXT_MENU.sRotation, (int)PPM_TEXTE.Long] = "inicia a rotação do espaço ao redor do eixo z";
             KontextMenueTexte[(int)PPM_LANGUAGE.Portugese, (int)PPM_CONTEXT_MENU.sRaumgrafik, (int)PPM_TEXTE.Short] = "Espaço &gráfico";
             KontextMenueTexte[(int)PPM_LANGUAGE.Portugese, (int)PPM_CONTEXT_MENU.sRaumgrafik, (int)PPM_TEXTE.Long] = "visões a seleção do gráfico de fundo";
-            KontextMenueTexte[(int)PPM_LANGUAGE.Portugese, (int)PPM_CONTEXT_MENU.sPosition, (int)PPM_TEXTE.Short] = "&S&ua posição";
+            KontextMenueTexte[(int)PPM_LANGUAGE.Portugese, (int)PPM_CONTEXT_MENU.sPosition, (int)PPM_TEXTE.Short] = "S&ua posição";
             KontextMenueTexte[(int)PPM_LANGUAGE.Portugese, (int)PPM_CONTEXT_MENU.sPosition, (int)PPM_TEXTE.Long] = "torna possível a seleção de seu espaco posição";
             KontextMenueTexte[(int)PPM_LANGUAGE.Portugese, (int)PPM_CONTEXT_MENU.sDialog, (int)PPM_TEXTE.Short] = "&Diálogo...";
             KontextMenueTexte[(int)PPM_LANGUAGE.Portugese, (int)PPM_CONTEXT_MENU.sDialog, (int)PPM_TEXTE.Long] = "abre o diálogo janela da aplicação";
