@@ -413,7 +413,7 @@ namespace PPM
                b--;
             }
 
-            BasisHauptMenue.MenuItems[(int)BASIS_MENUE_TEXTE.Programm].Text = "&" + PPM_TEXTE.ProjektTexte[b, 0];
+            BasisHauptMenue.MenuItems[BASIS_MENUE_TEXTE.Programm].Text = "&" + PPM_TEXTE.ProjektTexte[b, 0];
 
 
 
@@ -429,7 +429,7 @@ namespace PPM
                MI[i].Text = PPM_MENUE_TEXTE.PPMMenueTexte[b, i, BASIS_MENUE_TEXTE.Texte];
                MI[i].Click += ClkEventHandler;
                MI[i].Select += SelEventHandler;
-               BasisHauptMenue.MenuItems[(int)BASIS_MENUE_TEXTE.Programm].MenuItems.Add(MI[i]);
+               BasisHauptMenue.MenuItems[BASIS_MENUE_TEXTE.Programm].MenuItems.Add(MI[i]);
             }
             PPMGlobals.Showablauf = PPMGlobals.Showablauf;
 
@@ -451,9 +451,9 @@ namespace PPM
                RaumGr[i].Click += RaumGrClick;
                RaumGr[i].Select += RaumGrSelect;
                RaumGr[i].RadioCheck = true;
-               BasisHauptMenue.MenuItems[(int)BASIS_MENUE_TEXTE.Programm].MenuItems[(int)PPM_MENUE_TEXTE.Raumgrafik].MenuItems.Add(RaumGr[i]);
+               BasisHauptMenue.MenuItems[BASIS_MENUE_TEXTE.Programm].MenuItems[PPM_MENUE_TEXTE.Raumgrafik].MenuItems.Add(RaumGr[i]);
             }
-            BasisHauptMenue.MenuItems[(int)BASIS_MENUE_TEXTE.Programm].MenuItems[(int)PPM_MENUE_TEXTE.Raumgrafik].Popup += new EventHandler(RaumgrafikMenueOnPopup);
+            BasisHauptMenue.MenuItems[BASIS_MENUE_TEXTE.Programm].MenuItems[PPM_MENUE_TEXTE.Raumgrafik].Popup += new EventHandler(RaumgrafikMenueOnPopup);
             RaumGr[PPMGlobals.Raumgrafik].Checked = true;
             #endregion
 
@@ -470,7 +470,7 @@ namespace PPM
                RaumPos[i].Click += RaumPosClick;
                RaumPos[i].Select += RaumPosSelect;
                RaumPos[i].RadioCheck = true;
-               BasisHauptMenue.MenuItems[(int)BASIS_MENUE_TEXTE.Programm].MenuItems[(int)PPM_MENUE_TEXTE.Raumposition].MenuItems.Add(RaumPos[i]);
+               BasisHauptMenue.MenuItems[BASIS_MENUE_TEXTE.Programm].MenuItems[PPM_MENUE_TEXTE.Raumposition].MenuItems.Add(RaumPos[i]);
             }
             RaumPos[PPMGlobals.Positionsmodus - 1].Checked = true;
             #endregion
@@ -536,9 +536,9 @@ namespace PPM
                RaumGr[i].Click += RaumGrClick;
                RaumGr[i].Select += RaumGrSelect;
                RaumGr[i].RadioCheck = true;
-               BasisKontextMenue.MenuItems[(int)PPM_MENUE_TEXTE.K_Raumgrafik].MenuItems.Add(RaumGr[i]);
+               BasisKontextMenue.MenuItems[PPM_MENUE_TEXTE.K_Raumgrafik].MenuItems.Add(RaumGr[i]);
             }
-            BasisKontextMenue.MenuItems[(int)PPM_MENUE_TEXTE.K_Raumgrafik].Popup += new EventHandler(RaumgrafikMenueOnPopup);
+            BasisKontextMenue.MenuItems[PPM_MENUE_TEXTE.K_Raumgrafik].Popup += new EventHandler(RaumgrafikMenueOnPopup);
             RaumGr[PPMGlobals.Raumgrafik].Checked = true;
             #endregion
 
@@ -555,7 +555,7 @@ namespace PPM
                RaumPos[i].Click += RaumPosClick;
                RaumPos[i].Select += RaumPosSelect;
                RaumPos[i].RadioCheck = true;
-               BasisKontextMenue.MenuItems[(int)PPM_MENUE_TEXTE.K_Raumposition].MenuItems.Add(RaumPos[i]);
+               BasisKontextMenue.MenuItems[PPM_MENUE_TEXTE.K_Raumposition].MenuItems.Add(RaumPos[i]);
             }
             RaumPos[PPMGlobals.Positionsmodus - 1].Checked = true;
             #endregion
@@ -887,13 +887,13 @@ namespace PPM
             {
                switch (index)
                {
-                  case (int)PPM_MENUE_TEXTE.Showablauf:
+                  case PPM_MENUE_TEXTE.Showablauf:
                      PPMGlobals.Showablauf = !PPMGlobals.Showablauf;
                      break;
-                  case (int)PPM_MENUE_TEXTE.Raumrotation:
+                  case PPM_MENUE_TEXTE.Raumrotation:
                      PPMGlobals.Raumrotation = !PPMGlobals.Raumrotation;
                      break;
-                  case (int)PPM_MENUE_TEXTE.Dialogbox:
+                  case PPM_MENUE_TEXTE.Dialogbox:
                      if (PPMobile_Dialog == null)
                      {
                         PPMobile_Dialog = new PPMOBILE_DIALOG(PPMGlobals, BGlobals);
@@ -905,7 +905,7 @@ namespace PPM
                         PPMobile_Dialog.Activate();
                      }
                      break;
-                  case (int)PPM_MENUE_TEXTE.Ende:
+                  case PPM_MENUE_TEXTE.Ende:
                      this.Close();
                      Application.Exit();
                      break;
@@ -927,8 +927,8 @@ namespace PPM
       {
          if (BGlobals.TESTVERSION)
          {
-            BGlobals.BasisHauptMenue.MenuItems[(int)BASIS_MENUE_TEXTE.Programm].MenuItems[(int)PPM_MENUE_TEXTE.Showablauf].Enabled = false;
-            BGlobals.BasisHauptMenue.MenuItems[(int)BASIS_MENUE_TEXTE.Programm].MenuItems[(int)PPM_MENUE_TEXTE.Raumrotation].Enabled = false;
+            BGlobals.BasisHauptMenue.MenuItems[BASIS_MENUE_TEXTE.Programm].MenuItems[PPM_MENUE_TEXTE.Showablauf].Enabled = false;
+            BGlobals.BasisHauptMenue.MenuItems[BASIS_MENUE_TEXTE.Programm].MenuItems[PPM_MENUE_TEXTE.Raumrotation].Enabled = false;
          }
       }
 
@@ -982,17 +982,17 @@ namespace PPM
          {
             switch (index)
             {
-               case (int)PPM_MENUE_TEXTE.K_Showablauf:
+               case PPM_MENUE_TEXTE.K_Showablauf:
                   PPMGlobals.Showablauf = !PPMGlobals.Showablauf;
                   break;
-               case (int)PPM_MENUE_TEXTE.K_Raumrotation:
+               case PPM_MENUE_TEXTE.K_Raumrotation:
                   PPMGlobals.Raumrotation = !PPMGlobals.Raumrotation;
                   break;
-               case (int)PPM_MENUE_TEXTE.K_Raumgrafik:
+               case PPM_MENUE_TEXTE.K_Raumgrafik:
                   break;
-               case (int)PPM_MENUE_TEXTE.K_Raumposition:
+               case PPM_MENUE_TEXTE.K_Raumposition:
                   break;
-               case (int)PPM_MENUE_TEXTE.K_Dialogbox:
+               case PPM_MENUE_TEXTE.K_Dialogbox:
                   if (PPMobile_Dialog == null)
                   {
                      PPMobile_Dialog = new PPMOBILE_DIALOG(PPMGlobals, BGlobals);
@@ -1016,8 +1016,8 @@ namespace PPM
       protected override void KontextMenueOnPopup(object menue, EventArgs e)
       {
          #region
-         BGlobals.BasisKontextMenue.MenuItems[(int)PPM_MENUE_TEXTE.K_Dateisuche].Visible = false;
-         BGlobals.BasisKontextMenue.MenuItems[(int)PPM_MENUE_TEXTE.K_Prozdaten_Connect].Visible = false;
+         BGlobals.BasisKontextMenue.MenuItems[PPM_MENUE_TEXTE.K_Dateisuche].Visible = false;
+         BGlobals.BasisKontextMenue.MenuItems[PPM_MENUE_TEXTE.K_Prozdaten_Connect].Visible = false;
          #endregion
 
          #region
@@ -1041,13 +1041,13 @@ namespace PPM
       protected override void KontextMenueOnSelect(object menue, EventArgs e)
       {
          MenuItem mi = (MenuItem)menue;
-         if (mi.Index < (int)PPM_MENUE_TEXTE.K_Showablauf)
+         if (mi.Index < PPM_MENUE_TEXTE.K_Showablauf)
          {
             base.KontextMenueOnSelect(menue, e);
          }
          else
          {
-            BGlobals.StBar.Panels[0].Text = PPM_MENUE_TEXTE.KontextMenueTexte[BGlobals.User_Language - 1, mi.Index - (int)PPM_MENUE_TEXTE.K_Showablauf, 1];
+            BGlobals.StBar.Panels[0].Text = PPM_MENUE_TEXTE.KontextMenueTexte[BGlobals.User_Language - 1, mi.Index - PPM_MENUE_TEXTE.K_Showablauf, 1];
          }
       }
 
@@ -1091,13 +1091,13 @@ namespace PPM
       {
          if (BGlobals.TESTVERSION)
          {
-            if ((MenuItem)obj == BGlobals.BasisHauptMenue.MenuItems[(int)BASIS_MENUE_TEXTE.Programm].MenuItems[(int)PPM_MENUE_TEXTE.Raumgrafik])
+            if ((MenuItem)obj == BGlobals.BasisHauptMenue.MenuItems[BASIS_MENUE_TEXTE.Programm].MenuItems[PPM_MENUE_TEXTE.Raumgrafik])
             {
-               BGlobals.BasisHauptMenue.MenuItems[(int)BASIS_MENUE_TEXTE.Programm].MenuItems[(int)PPM_MENUE_TEXTE.Raumgrafik].MenuItems[0].Enabled = false;
+               BGlobals.BasisHauptMenue.MenuItems[BASIS_MENUE_TEXTE.Programm].MenuItems[PPM_MENUE_TEXTE.Raumgrafik].MenuItems[0].Enabled = false;
             }
             else
             {
-               BGlobals.BasisKontextMenue.MenuItems[(int)PPM_MENUE_TEXTE.K_Raumgrafik].MenuItems[0].Enabled = false;
+               BGlobals.BasisKontextMenue.MenuItems[PPM_MENUE_TEXTE.K_Raumgrafik].MenuItems[0].Enabled = false;
             }
          }
       }
@@ -1166,7 +1166,7 @@ namespace PPM
          switch (index)
          {
 
-            case (int)BASIS_MENUE_TEXTE.Inhalt:
+            case BASIS_MENUE_TEXTE.Inhalt:
                switch (BGlobals.Help_Language)
                {
                   case 1:
@@ -1193,7 +1193,7 @@ namespace PPM
                }
                break;
 
-            case (int)BASIS_MENUE_TEXTE.Hilfe_Programm:
+            case BASIS_MENUE_TEXTE.Hilfe_Programm:
                switch (BGlobals.Help_Language)
                {
                   case 1:
@@ -1220,10 +1220,10 @@ namespace PPM
                }
                break;
 
-            case (int)BASIS_MENUE_TEXTE.Update:
+            case BASIS_MENUE_TEXTE.Update:
                break;
 
-            case (int)BASIS_MENUE_TEXTE.About:
+            case BASIS_MENUE_TEXTE.About:
                ABOUTBOX dlg = new ABOUTBOX();
                dlg.Text = dlg.labelProductName.Text = this.Text;
 
