@@ -25,11 +25,11 @@ namespace PPMobile.Tests
          Assert.Equal("&" + PPM_TEXTE.ProjektTexte[b, 0], F.Menu.MenuItems[BASIS_MENUE_TEXTE.Programm].Text);
          Assert.Equal(2 + 7, F.Menu.MenuItems[BASIS_MENUE_TEXTE.Programm].MenuItems.Count);
          Assert.Equal(4, F.Menu.MenuItems[BASIS_MENUE_TEXTE.Hilfe].MenuItems.Count);
-         Assert.Equal(PPM_MENUE_TEXTE.PPMMenueTexte[b, 0, 0], Programmpunkt(PPM_MENUE_TEXTE.Showablauf).Text);
+         Assert.Equal(PPM_MENUE_TEXTE.PPMMenueTexte[b, (int)PPM_CONTEXT_MENU.sAblauf, BASIS_MENUE_TEXTE.Texte], Programmpunkt(PPM_MENUE_TEXTE.Showablauf).Text);
          Assert.Equal(Shortcut.CtrlD, Programmpunkt(PPM_MENUE_TEXTE.Dialogbox).Shortcut);
          Assert.Same(F.BGlobals.BasisKontextMenue, F.BGlobals.FormPanel.ContextMenu);
          Assert.Equal(4 + 6, F.BGlobals.BasisKontextMenue.MenuItems.Count);
-         Assert.Equal(PPM_MENUE_TEXTE.KontextMenueTexte[b, 0, 0], Kontextpunkt(PPM_MENUE_TEXTE.K_Showablauf).Text);
+         Assert.Equal(PPM_MENUE_TEXTE.KontextMenueTexte[b, (int)PPM_CONTEXT_MENU.sAblauf, BASIS_MENUE_TEXTE.Texte], Kontextpunkt(PPM_MENUE_TEXTE.K_Showablauf).Text);
          Assert.True(Programmpunkt(PPM_MENUE_TEXTE.Raumgrafik).MenuItems[(int)PPM_RAUMGR.Farben].Checked);
          Assert.True(Kontextpunkt(PPM_MENUE_TEXTE.K_Raumposition).MenuItems[0].Checked);
          Assert.True(F.BGlobals.StBar.Visible);
@@ -179,11 +179,11 @@ namespace PPMobile.Tests
       {
          Starten();
          Programmpunkt(PPM_MENUE_TEXTE.Showablauf).PerformSelect();
-         Assert.Equal(PPM_MENUE_TEXTE.PPMMenueTexte[b, 0, 1], F.BGlobals.StBar.Panels[0].Text);
+         Assert.Equal(PPM_MENUE_TEXTE.PPMMenueTexte[b, (int)PPM_CONTEXT_MENU.sAblauf, BASIS_MENUE_TEXTE.Statustexte], F.BGlobals.StBar.Panels[0].Text);
          Programmpunkt(BASIS_MENUE_TEXTE.Hauptmenue).PerformSelect();
-         Assert.Equal(BASIS_MENUE_TEXTE.ProgrammMenueTexte[b, 1, 1], F.BGlobals.StBar.Panels[0].Text);
+         Assert.Equal(BASIS_MENUE_TEXTE.ProgrammMenueTexte[b, BASIS_MENUE_TEXTE.Hauptmenue, BASIS_MENUE_TEXTE.Statustexte], F.BGlobals.StBar.Panels[0].Text);
          Kontextpunkt(PPM_MENUE_TEXTE.K_Raumgrafik).PerformSelect();
-         Assert.Equal(PPM_MENUE_TEXTE.KontextMenueTexte[b, (int)PPM_CONTEXT_MENU.sRaumgrafik, 1], F.BGlobals.StBar.Panels[0].Text);
+         Assert.Equal(PPM_MENUE_TEXTE.KontextMenueTexte[b, (int)PPM_CONTEXT_MENU.sRaumgrafik, BASIS_MENUE_TEXTE.Statustexte], F.BGlobals.StBar.Panels[0].Text);
 
          F.MenuCompleteHandler(F, EventArgs.Empty);
          Assert.Equal(PPM_TEXTE.ProjektTexte[b, 2], F.BGlobals.StBar.Panels[0].Text);

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using PPM;
+using zenraTra;
 using Xunit;
 
 namespace PPMobile.Tests
@@ -39,14 +40,14 @@ namespace PPMobile.Tests
          Control[] Elemente = Alle(F.PPMobile_Dialog).ToArray();
          RadioButton Auswahl(string Text) => Elemente.OfType<RadioButton>().Single(R => R.Text == Text);
 
-         Auswahl(PPM_MENUE_TEXTE.RaumpositionMenueTexte[b, 2, 0]).Checked = true;
+         Auswahl(PPM_MENUE_TEXTE.RaumpositionMenueTexte[b, (int)PPM_POSITION_MENU.Fahrstuhl, BASIS_MENUE_TEXTE.Texte]).Checked = true;
          Assert.Equal((int)PPM_POSITIONSMODUS.Mehrfachbewegung_2D, F.PPMGlobals.Positionsmodus);
-         Assert.True(Programmpunkt(PPM_MENUE_TEXTE.Raumposition).MenuItems[2].Checked);
-         Assert.True(Kontextpunkt(PPM_MENUE_TEXTE.K_Raumposition).MenuItems[2].Checked);
+         Assert.True(Programmpunkt(PPM_MENUE_TEXTE.Raumposition).MenuItems[(int)PPM_POSITION_MENU.Fahrstuhl].Checked);
+         Assert.True(Kontextpunkt(PPM_MENUE_TEXTE.K_Raumposition).MenuItems[(int)PPM_POSITION_MENU.Fahrstuhl].Checked);
 
          F.RaumgrafikMenueOnClick(Programmpunkt(PPM_MENUE_TEXTE.Raumgrafik).MenuItems[(int)PPM_RAUMGR.Linien], EventArgs.Empty);
-         Assert.True(Auswahl(PPM_MENUE_TEXTE.RaumgrafikMenueTexte[b, (int)PPM_RAUMGR.Linien, 0]).Checked);
-         Assert.False(Auswahl(PPM_MENUE_TEXTE.RaumgrafikMenueTexte[b, 0, 0]).Enabled);
+         Assert.True(Auswahl(PPM_MENUE_TEXTE.RaumgrafikMenueTexte[b, (int)PPM_RAUMGR.Linien, BASIS_MENUE_TEXTE.Texte]).Checked);
+         Assert.False(Auswahl(PPM_MENUE_TEXTE.RaumgrafikMenueTexte[b, (int)PPM_RAUMGR.Bis_255_MaengelbehheftetKadinsky, BASIS_MENUE_TEXTE.Texte]).Enabled);
 
          NumericUpDown Kugelzahl = Elemente.OfType<NumericUpDown>().First();
          Assert.Equal(3, Kugelzahl.Maximum);

@@ -437,7 +437,7 @@ namespace PPM
 
             #endregion
 
-            MI[3].Shortcut = Shortcut.CtrlD;
+            MI[(int)PPM_CONTEXT_MENU.sDialog].Shortcut = Shortcut.CtrlD;
             #region /* Raumgrafik */
 
             EventHandler RaumGrClick = new EventHandler(RaumgrafikMenueOnClick);
@@ -520,8 +520,8 @@ namespace PPM
                MI[i].Select += SelEventHandler;
                BasisKontextMenue.MenuItems.Add(MI[i]);
             }
-            MI[0].Checked = PPMGlobals.Showablauf;
-            MI[1].Checked = PPMGlobals.Raumrotation;
+            MI[(int)PPM_CONTEXT_MENU.sAblauf].Checked = PPMGlobals.Showablauf;
+            MI[(int)PPM_CONTEXT_MENU.sRotation].Checked = PPMGlobals.Raumrotation;
             #endregion
 
             #region /* Raumgrafik */
@@ -940,13 +940,13 @@ namespace PPM
       protected override void ProgrammMenueOnSelect(object menue, EventArgs e)
       {
          MenuItem mi = (MenuItem)menue;
-         if (mi.Index < 2)
+         if (mi.Index < PPM_MENUE_TEXTE.Showablauf)
          {
             base.ProgrammMenueOnSelect(menue, e);
          }
          else
          {
-            BGlobals.StBar.Panels[0].Text = PPM_MENUE_TEXTE.PPMMenueTexte[BGlobals.User_Language - 1, mi.Index - 2, 1];
+            BGlobals.StBar.Panels[0].Text = PPM_MENUE_TEXTE.PPMMenueTexte[BGlobals.User_Language - 1, mi.Index - PPM_MENUE_TEXTE.Showablauf, BASIS_MENUE_TEXTE.Statustexte];
          }
       }
 
@@ -1047,7 +1047,7 @@ namespace PPM
          }
          else
          {
-            BGlobals.StBar.Panels[0].Text = PPM_MENUE_TEXTE.KontextMenueTexte[BGlobals.User_Language - 1, mi.Index - PPM_MENUE_TEXTE.K_Showablauf, 1];
+            BGlobals.StBar.Panels[0].Text = PPM_MENUE_TEXTE.KontextMenueTexte[BGlobals.User_Language - 1, mi.Index - PPM_MENUE_TEXTE.K_Showablauf, BASIS_MENUE_TEXTE.Statustexte];
          }
       }
 
@@ -1105,7 +1105,7 @@ namespace PPM
       private void RaumgrafikMenueOnSelect(object obj, EventArgs ea)
       {
          MenuItem mi = (MenuItem)obj;
-         BGlobals.StBar.Panels[0].Text = PPM_MENUE_TEXTE.RaumgrafikMenueTexte[BGlobals.User_Language - 1, mi.Index, 1];
+         BGlobals.StBar.Panels[0].Text = PPM_MENUE_TEXTE.RaumgrafikMenueTexte[BGlobals.User_Language - 1, mi.Index, BASIS_MENUE_TEXTE.Statustexte];
       }
 
       /// <summary>
@@ -1144,7 +1144,7 @@ namespace PPM
       private void RaumpositionMenueOnSelect(object obj, EventArgs ea)
       {
          MenuItem mi = (MenuItem)obj;
-         BGlobals.StBar.Panels[0].Text = PPM_MENUE_TEXTE.RaumpositionMenueTexte[BGlobals.User_Language - 1, mi.Index, 1];
+         BGlobals.StBar.Panels[0].Text = PPM_MENUE_TEXTE.RaumpositionMenueTexte[BGlobals.User_Language - 1, mi.Index, BASIS_MENUE_TEXTE.Statustexte];
       }
       
 
