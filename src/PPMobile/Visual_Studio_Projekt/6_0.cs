@@ -1116,10 +1116,7 @@ namespace PPM
       public void RaumpositionMenueOnClick(object obj, EventArgs ea)
       {
          MenuItem mi = (MenuItem)obj;
-         int index = 0;
-
-
-         index = mi.Index;
+         int index = mi.Index;
 
          PPMGlobals.Positionsmodus = index + 1;
 
@@ -1158,10 +1155,7 @@ namespace PPM
          MenuItem mi = (MenuItem)menue;
 
 
-         int index = 0;
-
-
-         index = mi.Index;
+         int index = mi.Index;
 
          switch (index)
          {
@@ -1314,27 +1308,23 @@ namespace PPM
       /// <param name="e"></param>
       public override void BSSensor_Handler(object sender, Windows.Devices.Sensors.AccelerometerReadingChangedEventArgs e)
       {
+         try
          {
-            try
-            {
-               BGlobals.BPrj.ThreadSynchroStart();
+            BGlobals.BPrj.ThreadSynchroStart();
 
-               base.BSSensor_Handler(sender, e);
+            base.BSSensor_Handler(sender, e);
 
-               PPMGlobals.Ballbewegung = Ball_Bewegung();
-            }
-            catch (Exception ex)
-            {
-               BGlobals.BPrj.Ausnahmeprotokollierung(ex, true);
-            }
-            finally
-            {
-               BGlobals.BPrj.ThreadSynchroEnde();
-            }
-
-            return;
+            PPMGlobals.Ballbewegung = Ball_Bewegung();
          }
-   }
+         catch (Exception ex)
+         {
+            BGlobals.BPrj.Ausnahmeprotokollierung(ex, true);
+         }
+         finally
+         {
+            BGlobals.BPrj.ThreadSynchroEnde();
+         }
+      }
 
       /// <summary>
       /// 
